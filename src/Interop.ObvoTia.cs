@@ -190,6 +190,18 @@ namespace ObvoTia
             }
         }
 
+        event ITallalorSptCommonEvents_ProbeBoardChangedEventHandler ITallalorSptCommonEvents_Event.ProbeBoardChanged
+        {
+            add { this.add_ProbeBoardChanged(value); }
+            remove { this.remove_ProbeBoardChanged(value); }
+        }
+
+        event ITallalorSptCommonEvents_ModuleChangedEventHandler ITallalorSptCommonEvents_Event.ModuleChanged
+        {
+            add { this.add_ModuleChanged(value); }
+            remove { this.remove_ModuleChanged(value); }
+        }
+
         /// <summary>
         /// The runtime-callable wrapper must implement IConnectionPointContainer, otherwise this
         /// cast throws InvalidCastException at construction.
@@ -277,6 +289,8 @@ namespace ObvoTia
         public virtual extern int ModuleRead([In] int portHandle, [In] ESPTModule prop);
         [DispId(0x60020017), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void ModuleWrite([In] int portHandle, [In] ESPTModule prop, [In] int val);
+        public virtual extern event ITallalorSptCommonEvents_ProbeBoardChangedEventHandler ProbeBoardChanged;
+        public virtual extern event ITallalorSptCommonEvents_ModuleChangedEventHandler ModuleChanged;
     }
     /// <summary>
     /// Declared as IUnknown-based, so event calls arrive through vtable order; the method order
@@ -289,6 +303,12 @@ namespace ObvoTia
         void ProbeBoardChanged([In] int portHandle, [In] ESPTProbeBoard prop, [In] int val);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void ModuleChanged([In] int portHandle, [In] ESPTModule prop, [In] int val);
+    }
+    [ComEventInterface(typeof(ITallalorSptCommonEvents), typeof(ITallalorSptCommonEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface ITallalorSptCommonEvents_Event
+    {
+        event ITallalorSptCommonEvents_ProbeBoardChangedEventHandler ProbeBoardChanged;
+        event ITallalorSptCommonEvents_ModuleChangedEventHandler ModuleChanged;
     }
     public enum ESPTFPGAInfo
     {
@@ -402,5 +422,9 @@ namespace ObvoTia
         int ModuleRead([In] int portHandle, [In] ESPTModule prop);
         [DispId(0x60020017), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void ModuleWrite([In] int portHandle, [In] ESPTModule prop, [In] int val);
+    }
+    [ComImport, Guid("49937994-DD3A-4116-8E66-DD21A37FE4F2"), CoClass(typeof(TallalorSptCommonClass))]
+    public interface TallalorSptCommon : ITallalorSptCommon, ITallalorSptCommonEvents_Event
+    {
     }
 }
