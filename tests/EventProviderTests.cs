@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ObvoTia;
 using ObvoTia.Stubs;
 using Xunit;
 
