@@ -212,11 +212,24 @@ namespace ObvoTia
         }
 
         /// <summary>
-        /// Dispose only suppresses finalization; it does not Unadvise outstanding sinks or release
-        /// the connection point, which happens only when the last handler is removed.
+        /// Dispose unadvises the sinks still subscribed and releases the connection point, as
+        /// removing the last handler does.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (ITallalorSptCommonEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }

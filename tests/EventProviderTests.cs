@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using ObvoTia.Stubs;
 using Xunit;
 
@@ -50,6 +52,23 @@ namespace ObvoTia.Tests
             // Unadvise runs first; Marshal.ReleaseComObject then needs a real COM object, which this machine lacks.
             Assert.Throws<PlatformNotSupportedException>(() => this.device.ProbeBoardChanged -= handler);
             this.device.ProbeBoardWrite(0, ESPTProbeBoard.SPT_PROBEBOARD_MODE, 1);
+
+            Assert.Empty(this.calls);
+        }
+
+        [Fact]
+        public void DisposingTheProviderUnadvisesTheSinksStillSubscribed()
+        {
+            SptCommonStandIn standIn = new SptCommonStandIn();
+            Type providerType = typeof(ITallalorSptCommonEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
+            ITallalorSptCommonEvents_Event provider = (ITallalorSptCommonEvents_Event)Activator.CreateInstance(providerType, standIn);
+            provider.ProbeBoardChanged += (port, prop, val) => this.calls.Add("board");
+            provider.ModuleChanged += (port, prop, val) => this.calls.Add("module");
+
+            // The sinks are unadvised before Marshal.ReleaseComObject, which needs a real COM object.
+            Assert.Throws<PlatformNotSupportedException>(() => ((IDisposable)provider).Dispose());
+            standIn.ProbeBoardWrite(0, ESPTProbeBoard.SPT_PROBEBOARD_MODE, 1);
+            standIn.ModuleWrite(0, ESPTModule.SPT_MODULE_EXTERNAL_CLOCK_ENABLE, 1);
 
             Assert.Empty(this.calls);
         }
