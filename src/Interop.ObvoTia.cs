@@ -25,11 +25,11 @@ namespace ObvoTia
         /// Raised from the COM side; if this helper holds no ProbeBoardChanged delegate the call is
         /// silently ignored.
         /// </summary>
-        public void ProbeBoardChanged(int a, ESPTProbeBoard b, int c)
+        public void ProbeBoardChanged(int portHandle, ESPTProbeBoard prop, int val)
         {
             if (this.m_ProbeBoardChangedDelegate != null)
             {
-                ((ITallalorSptCommonEvents_ProbeBoardChangedEventHandler)this.m_ProbeBoardChangedDelegate)(a, b, c);
+                this.m_ProbeBoardChangedDelegate(portHandle, prop, val);
             }
         }
 
@@ -37,11 +37,11 @@ namespace ObvoTia
         /// Same pattern as ProbeBoardChanged, but for module settings; a helper created by
         /// add_ProbeBoardChanged ignores this callback.
         /// </summary>
-        public void ModuleChanged(int a, ESPTModule b, int c)
+        public void ModuleChanged(int portHandle, ESPTModule prop, int val)
         {
             if (this.m_ModuleChangedDelegate != null)
             {
-                ((ITallalorSptCommonEvents_ModuleChangedEventHandler)this.m_ModuleChangedDelegate)(a, b, c);
+                this.m_ModuleChangedDelegate(portHandle, prop, val);
             }
         }
 
