@@ -121,7 +121,7 @@ namespace ObvoTia
                         // Delegate Equals compares target and method, so an equal delegate created
                         // elsewhere also matches; a helper holding only a ModuleChanged delegate
                         // has a null field here and is skipped.
-                        if (eventSinkHelper.m_ProbeBoardChangedDelegate != null && eventSinkHelper.m_ProbeBoardChangedDelegate.Equals((ITallalorSptCommonEvents_ProbeBoardChangedEventHandler)value))
+                        if (eventSinkHelper.m_ProbeBoardChangedDelegate != null && eventSinkHelper.m_ProbeBoardChangedDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             // The helper is removed from the list before Unadvise; if Unadvise
@@ -173,7 +173,7 @@ namespace ObvoTia
                     for (int i = 0; i < count; i++)
                     {
                         ITallalorSptCommonEvents_SinkHelper eventSinkHelper = (ITallalorSptCommonEvents_SinkHelper)this.m_aEventSinkHelpers[i];
-                        if (eventSinkHelper.m_ModuleChangedDelegate != null && eventSinkHelper.m_ModuleChangedDelegate.Equals((ITallalorSptCommonEvents_ModuleChangedEventHandler)value))
+                        if (eventSinkHelper.m_ModuleChangedDelegate != null && eventSinkHelper.m_ModuleChangedDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
