@@ -73,12 +73,10 @@ namespace ObvoTia
 
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid guid = typeof(ITallalorSptCommonEvents).GUID;
             // The connection point is looked up by the events interface GUID, so the COM object
             // must expose a source for that exact interface or FindConnectionPoint fails.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -96,11 +94,9 @@ namespace ObvoTia
                     this.Init();
                 }
                 ITallalorSptCommonEvents_SinkHelper eventSinkHelper = new ITallalorSptCommonEvents_SinkHelper();
-                int cookie = 0;
                 // Each subscription gets its own sink and its own Advise cookie rather than
                 // sharing one sink; the cookie is needed later to Unadvise exactly this sink.
-                this.m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
-                eventSinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 // The delegate is set after Advise returns, so an event fired during Advise
                 // reaches a sink whose delegate is still null and is dropped by the null check.
                 eventSinkHelper.m_ProbeBoardChangedDelegate = value;
@@ -155,9 +151,7 @@ namespace ObvoTia
                     this.Init();
                 }
                 ITallalorSptCommonEvents_SinkHelper eventSinkHelper = new ITallalorSptCommonEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
-                eventSinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_ModuleChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(eventSinkHelper);
             }
