@@ -268,7 +268,7 @@ namespace ObvoTia
         [DispId(0x6002000a), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void RegWrite([In] int portHandle, [In] int address, [In] int size, [In] int val);
         [DispId(0x6002000b), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        public virtual extern void dummy([In] ESPTProbeBoardMode __MIDL_0015);
+        public virtual extern void dummy([In] ESPTProbeBoardMode mode);
         [DispId(0x6002000c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern int FPGAInfoGet([In] int portHandle, [In] int fpgaNum, [In] ESPTFPGAInfo prop);
         [DispId(0x6002000d), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -401,7 +401,7 @@ namespace ObvoTia
         [DispId(0x6002000a), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void RegWrite([In] int portHandle, [In] int address, [In] int size, [In] int val);
         [DispId(0x6002000b), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        void dummy([In] ESPTProbeBoardMode __MIDL_0015);
+        void dummy([In] ESPTProbeBoardMode mode);
         [DispId(0x6002000c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         int FPGAInfoGet([In] int portHandle, [In] int fpgaNum, [In] ESPTFPGAInfo prop);
         [DispId(0x6002000d), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

@@ -124,7 +124,7 @@ namespace ObvoTia.Stubs
             this.registers[(portHandle, address)] = val;
         }
 
-        public void dummy(ESPTProbeBoardMode __MIDL_0015)
+        public void dummy(ESPTProbeBoardMode mode)
         {
         }
 
